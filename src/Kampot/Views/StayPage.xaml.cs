@@ -6,7 +6,6 @@ using Microsoft.AppCenter.Analytics;
 using static Kampot.Resources.appcenter;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using Xamarin.Essentials;
 
 namespace Kampot.Views
