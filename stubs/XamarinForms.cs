@@ -100,20 +100,12 @@ namespace Xamarin.Forms
     public class Element : BindableObject
     {
         readonly List<Element> logicalChildren = new List<Element>();
-        ResourceDictionary resources;
 
-        public Element Parent { get; private set; }
         public IReadOnlyList<Element> LogicalChildren => logicalChildren;
-
-        public ResourceDictionary Resources
-        {
-            get => resources ??= new ResourceDictionary();
-            set => resources = value;
-        }
+        public ResourceDictionary Resources { get; } = new ResourceDictionary();
 
         internal void AddLogicalChild(Element child)
         {
-            child.Parent = this;
             logicalChildren.Add(child);
             child.InheritBindingContext(BindingContext);
         }
@@ -150,7 +142,7 @@ namespace Xamarin.Forms
     {
         public Application() => Current = this;
 
-        public static Application Current { get; set; }
+        public static Application Current { get; private set; }
         public Page MainPage { get; set; }
     }
 
@@ -230,7 +222,7 @@ namespace Xamarin.Forms
 
     public class SelectionChangedEventArgs : EventArgs
     {
-        public SelectionChangedEventArgs(object current) => CurrentSelection = current == null ? new object[0] : new[] { current };
+        public SelectionChangedEventArgs(object current) => CurrentSelection = new[] { current };
         public IReadOnlyList<object> CurrentSelection { get; }
     }
 
