@@ -86,6 +86,9 @@ namespace Kampot.Tests
             Assert.Contains("play audio/km_water.mp3\n", output);
             Assert.Contains("play audio/en_water.mp3\n", output);
             Assert.Contains("play audio/zh_water.mp3\n", output);
+
+            // A name escaped in the query plays the same recording.
+            Assert.Contains("play audio/km_thank_you.mp3\n", Run("go languagedetails?name=thank%5Fyou", "tap 0"));
         }
 
         [Fact]

@@ -17,7 +17,7 @@ namespace Kampot.Views
         {
             set
             {
-                audioname = value;
+                audioname = Uri.UnescapeDataString(value);
 
                 BindingContext = LanguageData.Languages.FirstOrDefault(m => m.Name == Uri.UnescapeDataString(value));
             }
