@@ -31,7 +31,6 @@ namespace Kampot.Views
             // acces curent app language
             CultureInfo currentCulture = CultureInfo.CurrentCulture;
             string twoLetterLanguage = currentCulture.TwoLetterISOLanguageName;
-            Convert.ToString(twoLetterLanguage);
 
             // ajust audio language with culture language
             var kmOUen = twoLetterLanguage.Contains("km") ? "en" : "km";
@@ -40,8 +39,7 @@ namespace Kampot.Views
             audio.Play();
 
             // follow the click gestures of item                                              
-            string properties = (e.CurrentSelection.FirstOrDefault() as Guide).Name;
-            Analytics.TrackEvent(appcenter.languagecs + properties);
+            Analytics.TrackEvent(appcenter.languagecs + name);
         }
 
         
