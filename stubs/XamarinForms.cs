@@ -352,10 +352,4 @@ namespace Xamarin.Forms.Xaml
     {
         public XamlCompilationAttribute(XamlCompilationOptions options) { }
     }
-
-    [AttributeUsage(AttributeTargets.Class)]
-    public sealed class XamlFilePathAttribute : Attribute
-    {
-        public XamlFilePathAttribute(string filePath) { }
-    }
 }

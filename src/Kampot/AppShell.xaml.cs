@@ -9,7 +9,6 @@ using Kampot.Views;
 
 namespace Kampot
 {
-    [XamlFilePath("AppShell.xaml")]
     public partial class AppShell : Xamarin.Forms.Shell
     {
         readonly Dictionary<string, Type> routes = new Dictionary<string, Type>();
